@@ -1,0 +1,15 @@
+using MahApps.Metro.Controls;
+
+namespace CaltaNix
+{
+    /// <summary>
+    /// Interaction logic for Manual.xaml
+    /// </summary>
+    public partial class Manual : MetroWindow
+    {
+        public Manual()
+        {
+            InitializeComponent();
+        }
+    }
+}
