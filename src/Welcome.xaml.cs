@@ -47,6 +47,7 @@ namespace CaltaNix
                     writer.WriteLine(MainWindow.checked2);
                     writer.WriteLine(MainWindow.graph2Active);
                     writer.WriteLine(MainWindow.firstStart);
+                    writer.WriteLine(MainWindow.tempSelect);
                 }
             }
             catch
