@@ -553,11 +553,13 @@ namespace CaltaNix
 
         private void ToggleSwitch_Checked(object sender, RoutedEventArgs e)
         {
+            graph2Active = true;
             ActivateUI();
         }
 
         private void ToggleSwitch_Unchecked(object sender, RoutedEventArgs e)
         {
+            graph2Active = false;
             DisableUI();
         }
 
