@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.IO;
+using System.Linq;
 using Microsoft.Win32;
 using System.Globalization;
 using System.Diagnostics;
@@ -613,7 +614,7 @@ namespace CaltaNix
 
             if (Graphed)
             {
-                MyModel.Axes.Remove(XAxisBottom);
+                MyModel.Axes.Remove(MyModel.Axes.First(axis => axis.Position == OxyPlot.Axes.AxisPosition.Bottom));
                 MyModel.ResetAllAxes();
             }
 
@@ -649,10 +650,7 @@ namespace CaltaNix
                     XAxisBottom.Title = Convert.ToString(dt[0].Month) + "/" + Convert.ToString(dt[0].Year);
             }
 
-            if (!Graphed)
-            {
-                MyModel.Axes.Add(XAxisBottom);
-            }
+            MyModel.Axes.Add(XAxisBottom);
 
             if (Graphed) // Als er al een grafiek is gekozen, update en reset assen
             {
