@@ -657,13 +657,13 @@ namespace CaltaNix
                 MyModel.Series.Remove(lineSeries1);
                 ResetAxis();
             }
-            lineSeries1 = new OxyPlot.Series.LineSeries() { YAxisKey = "First", Title = Languages.fileSelectedName[MainWindow.languageSelect, MainWindow.dataSelect] };
+            lineSeries1 = new OxyPlot.Series.LineSeries() { YAxisKey = "First", Title = SeriesTitle(MainWindow.dataSelect) };
             lineSeries1.Color = OxyPlot.OxyColors.Green;
 
             for (int i = MinValue; i < MaxValue + 2; i++)
             {
 
-                lineSeries1.Points.Add(new OxyPlot.DataPoint(OxyPlot.Axes.DateTimeAxis.ToDouble(dt[i]), Convert.ToDouble(datasplit[i, MainWindow.dataSelect])));
+                lineSeries1.Points.Add(new OxyPlot.DataPoint(OxyPlot.Axes.DateTimeAxis.ToDouble(dt[i]), PointValue(datasplit[i, MainWindow.dataSelect], MainWindow.dataSelect)));
 
                 if ((i) == endValueInt)
                 {
@@ -693,14 +693,14 @@ namespace CaltaNix
                 ResetAxis();
             }
 
-            lineSeries2 = new OxyPlot.Series.LineSeries() { YAxisKey = "Second", Title = Languages.fileSelectedName[MainWindow.languageSelect, MainWindow.dataSelect2] };
+            lineSeries2 = new OxyPlot.Series.LineSeries() { YAxisKey = "Second", Title = SeriesTitle(MainWindow.dataSelect2) };
             lineSeries2.Color = OxyPlot.OxyColors.Orange;
 
 
             for (int i = MinValue; i < MaxValue + 2; i++)
             {
 
-                lineSeries2.Points.Add(new OxyPlot.DataPoint(OxyPlot.Axes.DateTimeAxis.ToDouble(dt[i]), Convert.ToDouble(datasplit[i, MainWindow.dataSelect2])));
+                lineSeries2.Points.Add(new OxyPlot.DataPoint(OxyPlot.Axes.DateTimeAxis.ToDouble(dt[i]), PointValue(datasplit[i, MainWindow.dataSelect2], MainWindow.dataSelect2)));
 
                 if ((i) == endValueInt)
                 {
@@ -709,6 +709,19 @@ namespace CaltaNix
                 }
             }
             Graphed2 = true;
+        }
+
+        // Temperatuur (index 4) in °F als tempSelect 1 is (0 = C 1 = F)
+        private static double PointValue(string value, int select)
+        {
+            double point = Convert.ToDouble(value);
+            return MainWindow.tempSelect == 1 && select == 4 ? point * 9 / 5 + 32 : point;
+        }
+
+        private static string SeriesTitle(int select)
+        {
+            string title = Languages.fileSelectedName[MainWindow.languageSelect, select];
+            return MainWindow.tempSelect == 1 && select == 4 ? title.Replace("°C", "°F") : title;
         }
 
         public static void ResetAxis()
