@@ -36,7 +36,15 @@ namespace CaltaNix
             ApplyReset(this, new EventArgs());
             App.Current.MainWindow.Hide();
             MainWindow.firstStart = true;
+            MainWindow.checked1 = 0;
+            MainWindow.checked2 = 1;
+            MainWindow.graph2Active = false;
+            MainWindow.tempSelect = 0;
+            MainWindow mainWindow = (MainWindow)App.Current.MainWindow;
+            mainWindow.Graph2Toggle.IsChecked = false;
+            mainWindow.DisableUI();
             Welcome welcomeWindow = new Welcome();
+            welcomeWindow.OnBegin += mainWindow.SetLanguage;
             welcomeWindow.Topmost = true;
             welcomeWindow.Show();
             this.Hide();

@@ -122,7 +122,7 @@ namespace CaltaNix
             }
         }
 
-        private void DisableUI()
+        public void DisableUI()
         {
             selectTemp2.IsEnabled = false;
             selectCO22.IsEnabled = false;
