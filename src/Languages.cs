@@ -30,6 +30,13 @@ namespace CaltaNix
 
         public static string[] manual = { "Handleiding", "Manual", "Handbuch", "Manuel"};
 
+        public static string[] manualText = {
+            "Bladeren opent een bestand van de datalogger (FILEXXX.txt), met één meting per regel: datapunt, datum (dd-MM-yy), tijd (HH:mm:ss), CO2, temperatuur, licht intensiteit en luchtvochtigheid.\n\nDe keuzes onder Grafiek 1 bepalen welke grootheid op de linker as getekend wordt. De schakelaar daaronder, of Instellingen, zet Grafiek 2 aan: de keuzes daarvan tekenen een tweede grootheid op de rechter as.\n\nHerstel Assen herstelt de zoom.\n\nIn Instellingen staan de taal, de opstartinstellingen, °C of °F, en Resetten.\n\nOver ons opent onze webpagina.",
+            "Browse opens a file of the datalogger (FILEXXX.txt), with one measurement a line: datapoint, date (dd-MM-yy), time (HH:mm:ss), CO2, temperature, light intensity and humidity.\n\nThe choices under Graph 1 pick the quantity drawn on the left axis. The switch below them, or Settings, turns on Graph 2: its choices draw a second quantity on the right axis.\n\nReset Axis restores the zoom.\n\nSettings hold the language, the choices on startup, °C or °F, and Reset.\n\nAbout us opens our web page.",
+            "Durchsuchen öffnet eine Datei des Dataloggers (FILEXXX.txt), mit einer Messung pro Zeile: Datenpunkt, Datum (dd-MM-yy), Uhrzeit (HH:mm:ss), CO2, Temperatur, Lichtintensität und Luftfeuchtigkeit.\n\nDie Auswahl unter Grafik 1 bestimmt die Größe, die auf der linken Achse gezeichnet wird. Der Schalter darunter, oder Einstellungen, schaltet Grafik 2 ein: deren Auswahl zeichnet eine zweite Größe auf der rechten Achse.\n\nAchsear Zurücksetzen stellt den Zoom wieder her.\n\nIn Einstellungen stehen die Sprache, die Standardeinstellungen beim Start, °C oder °F, und Rücksetzen.\n\nÜber uns öffnet unsere Webseite.",
+            "Explorer ouvre un fichier de l'enregistreur (FILEXXX.txt), avec une mesure par ligne : mesure, date (dd-MM-yy), heure (HH:mm:ss), CO2, température, intensité lumineuse et humidité.\n\nLes choix sous Graphique 1 sélectionnent la grandeur tracée sur l'axe de gauche. L'interrupteur en dessous, ou Réglages, active le Graphique 2 : ses choix tracent une deuxième grandeur sur l'axe de droite.\n\nRéinitialiser l'échelle rétablit le zoom.\n\nLes Réglages contiennent la langue, les réglages au démarrage, °C ou °F, et Réinitialiser.\n\nÀ propos ouvre la page de notre site."
+        };
+
         public static string[] settings = { "Instellingen", "Settings", "Einstellungen", "Réglages" };
 
         public static string[] header = { "Data Visualiseren", "Visualize Data", "Daten Visualisieren", "Visalualiser les données" };

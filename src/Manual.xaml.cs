@@ -10,6 +10,8 @@ namespace CaltaNix
         public Manual()
         {
             InitializeComponent();
+            this.Title = Languages.manual[MainWindow.languageSelect];
+            ManualText.Text = Languages.manualText[MainWindow.languageSelect];
         }
     }
 }
