@@ -221,11 +221,7 @@ namespace CaltaNix
 
         public int Datalength()
         {
-            string filename2 = filename;
-            string[] data = System.IO.File.ReadAllLines(filename2);
-            int datalength = data.Length;
-
-            return datalength;
+            return System.IO.File.ReadAllLines(filename).Length;
         }
 
         public static string[,] Loadstatic()
@@ -251,8 +247,7 @@ namespace CaltaNix
         {
 
             int start = 0;
-            string filename2 = filename;
-            string[] data = System.IO.File.ReadAllLines(filename2);
+            string[] data = System.IO.File.ReadAllLines(filename);
             datalength = data.Length;
             int[] LineLength = new int[6];
             string[,] datasplit = new string[datalength, 7];
@@ -665,7 +660,7 @@ namespace CaltaNix
 
                 lineSeries1.Points.Add(new OxyPlot.DataPoint(OxyPlot.Axes.DateTimeAxis.ToDouble(dt[i]), PointValue(datasplit[i, MainWindow.dataSelect], MainWindow.dataSelect)));
 
-                if ((i) == endValueInt)
+                if (i == endValueInt)
                 {
                     MyModelInternal.Series.Add(lineSeries1);
                     MyModel.InvalidatePlot(true);
@@ -702,7 +697,7 @@ namespace CaltaNix
 
                 lineSeries2.Points.Add(new OxyPlot.DataPoint(OxyPlot.Axes.DateTimeAxis.ToDouble(dt[i]), PointValue(datasplit[i, MainWindow.dataSelect2], MainWindow.dataSelect2)));
 
-                if ((i) == endValueInt)
+                if (i == endValueInt)
                 {
                     MyModelInternal.Series.Add(lineSeries2);
                     MyModel.InvalidatePlot(true);
