@@ -249,9 +249,9 @@ namespace CaltaNix
             int start = 0;
             string[] data = System.IO.File.ReadAllLines(filename);
             datalength = data.Length;
-            int[] LineLength = new int[6];
+            int[] commaIndex = new int[6];
             string[,] datasplit = new string[datalength, 7];
-            int highest, currentvalue, intValue;
+            int highest, lowest, currentvalue, intValue;
             for (int i = 0; i < datalength; i++)
             {
                 for (int x = 0; x < 7; x++)
@@ -259,9 +259,9 @@ namespace CaltaNix
                     if (x == 0)
                     {
                         start = 0;
-                        LineLength[x] = data[i].IndexOf(",");
-                        datasplit[i, x] = data[i].Substring(start, LineLength[x]);
-                        start = LineLength[x] + 1;
+                        commaIndex[x] = data[i].IndexOf(",");
+                        datasplit[i, x] = data[i].Substring(start, commaIndex[x]);
+                        start = commaIndex[x] + 1;
                     }
                     else if (x == 6) // last column
                     {
@@ -269,9 +269,9 @@ namespace CaltaNix
                     }
                     else
                     {
-                        LineLength[x] = data[i].IndexOf(",", LineLength[x - 1] + 1);
-                        datasplit[i, x] = data[i].Substring(start, LineLength[x] - LineLength[x - 1] - 1);
-                        start = LineLength[x] + 1;
+                        commaIndex[x] = data[i].IndexOf(",", commaIndex[x - 1] + 1);
+                        datasplit[i, x] = data[i].Substring(start, commaIndex[x] - commaIndex[x - 1] - 1);
+                        start = commaIndex[x] + 1;
                     }
                 }
             }
@@ -298,17 +298,17 @@ namespace CaltaNix
             // Lowest Check
             for (int x = 0; x < 7; x++)
             {
-                highest = 10000;
+                lowest = 10000;
                 currentvalue = 0;
                 if (Int32.TryParse(datasplit[0, x], out intValue))
                 {
                     for (int y = 0; y < datalength; ++y)
                     {
                         currentvalue = Int32.Parse(datasplit[y, x]);
-                        if (currentvalue < highest)
+                        if (currentvalue < lowest)
                         {
                             datasplitMin[x] = currentvalue;
-                            highest = currentvalue;
+                            lowest = currentvalue;
                         }
                     }
                 }
